@@ -41,10 +41,8 @@ public class GantryMenuContributor : IMenuContributor
         {
             if (simpleViewMode)
             {
-                // This item's name is the record permission name, so it can collide with the
-                // record item added below.
                 groupItem.AddItem(new ApplicationMenuItem(
-                    GantryPermissions.GantryRecord.Default,
+                    GantryPermissions.Home.Default,
                     l["Menu:Home"],
                     url: $"/Gantry/Simple/Home"
                 ));

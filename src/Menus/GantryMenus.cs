@@ -1,4 +1,3 @@
-using Zalvotia.Ics.Theme.Home;
 using Microsoft.Extensions.Localization;
 using Zalvotia.Ics.Gantry.Localization;
 

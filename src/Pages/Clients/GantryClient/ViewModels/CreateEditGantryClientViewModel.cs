@@ -1,4 +1,3 @@
-using Zalvotia.Ics.Face.Web.EasySelectors;
 using Zalvotia.Ics.MessageCenter.Web.EasySelectors;
 using Microsoft.AspNetCore.Mvc;
 using System;

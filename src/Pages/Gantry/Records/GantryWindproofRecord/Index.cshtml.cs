@@ -1,7 +1,6 @@
 using Zalvotia.Ics.Gantry.Clients;
 using Zalvotia.Ics.Gantry.Clients.Dtos;
 using Zalvotia.Ics.Gantry.Records.Dtos;
-using Zalvotia.Ics.Gantry.Timing;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using System;
 using System.Collections.Generic;

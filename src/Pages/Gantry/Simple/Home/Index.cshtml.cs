@@ -1,6 +1,5 @@
 using Zalvotia.Ics.Gantry.Clients;
 using Zalvotia.Ics.Gantry.Clients.Dtos;
-using Zalvotia.Ics.Gantry.Dtos;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using System;

@@ -1,0 +1,17 @@
+using Zalvotia.Ics.Gantry.Clients.Dtos;
+using System;
+using System.Threading.Tasks;
+
+namespace Zalvotia.Ics.Gantry.Clients;
+
+/// <summary>
+/// Reads and writes the rail-clamp nodes of the terminals.
+/// </summary>
+public interface IGantryClientRailClampNodeAppService
+{
+    Task<GantryClientRailClampNodeDto> GetAsync(Guid id);
+
+    Task<GantryClientRailClampNodeDto> CreateAsync(CreateUpdateGantryClientRailClampNodeDto input);
+
+    Task<GantryClientRailClampNodeDto> UpdateAsync(Guid id, CreateUpdateGantryClientRailClampNodeDto input);
+}

@@ -1,0 +1,16 @@
+using Zalvotia.Ics.Gantry.Clients.Dtos;
+using Microsoft.EntityFrameworkCore;
+
+namespace Zalvotia.Ics.Gantry.EntityFrameworkCore;
+
+/// <summary>
+/// The gantry store: terminals, their nodes and the records the nodes report.
+/// </summary>
+public class GantryDbContext : DbContext
+{
+    public DbSet<GantryClientDto> GantryClients { get; set; }
+
+    public GantryDbContext(DbContextOptions<GantryDbContext> options) : base(options)
+    {
+    }
+}

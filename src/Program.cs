@@ -1,0 +1,44 @@
+using Zalvotia.Ics.Gantry.Clients;
+using Zalvotia.Ics.Gantry.EntityFrameworkCore;
+using Zalvotia.Ics.Gantry.Localization;
+using Zalvotia.Ics.Gantry.Web.Menus;
+using Microsoft.AspNetCore.Authentication;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
+using Volo.Abp.AspNetCore.Mvc.Validation;
+using Volo.Abp.Authorization;
+using Volo.Abp.Localization;
+using Volo.Abp.Settings;
+using Volo.Abp.UI.Navigation;
+
+var builder = WebApplication.CreateBuilder(args);
+var services = builder.Services;
+
+services.AddRazorPages()
+    .AddMvcOptions(options => options.Filters.Add<AbpValidationPageFilter>())
+    .AddDataAnnotationsLocalization(options =>
+        options.DataAnnotationLocalizerProvider = (type, factory) => factory.Create(typeof(GantryResource)));
+services.AddSingleton<IStringLocalizerFactory, JsonStringLocalizerFactory>();
+services.AddHttpContextAccessor();
+services.AddAuthentication(CurrentUserAuthenticationHandler.SchemeName)
+    .AddScheme<AuthenticationSchemeOptions, CurrentUserAuthenticationHandler>(CurrentUserAuthenticationHandler.SchemeName, null);
+services.AddAuthorization();
+services.AddSingleton<ISettingProvider, ConfigurationSettingProvider>();
+services.AddScoped<MenuManager>();
+services.AddTransient<IMenuContributor, GantryMenuContributor>();
+services.AddDbContext<GantryDbContext>((provider, options) =>
+    options.UseSqlite(provider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
+services.AddScoped<IGantryClientAppService, GantryClientAppService>();
+
+var app = builder.Build();
+
+using (var scope = app.Services.CreateScope())
+{
+    scope.ServiceProvider.GetRequiredService<GantryDbContext>().Database.EnsureCreated();
+}
+
+app.MapRazorPages();
+app.Run();

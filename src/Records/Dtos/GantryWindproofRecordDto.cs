@@ -1,0 +1,17 @@
+using System;
+
+namespace Zalvotia.Ics.Gantry.Records.Dtos;
+
+/// <summary>
+/// A lock or unlock reported by a wind-proof node, also the row of the GantryWindproofRecords
+/// table; ClientName is the terminal's name, filled when read.
+/// </summary>
+public class GantryWindproofRecordDto
+{
+    public Guid Id { get; set; }
+    public Guid ClientId { get; set; }
+    public string ClientName { get; set; }
+    public byte Node { get; set; }
+    public int State { get; set; }
+    public DateTime CreationTime { get; set; }
+}

@@ -1,0 +1,41 @@
+// Stand-in for ABP's form tag-helper attributes (Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form):
+// markers that the module's views read or that the dynamic form of the rest of the system reads.
+using System;
+
+namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
+
+/// <summary>
+/// Leaves a property out of a generated form.
+/// </summary>
+[AttributeUsage(AttributeTargets.Property)]
+public class DynamicFormIgnore : Attribute
+{
+}
+
+/// <summary>
+/// Shows a property as a read-only input.
+/// </summary>
+[AttributeUsage(AttributeTargets.Property)]
+public class ReadOnlyInput : Attribute
+{
+}
+
+/// <summary>
+/// Takes a select's options from the named page property.
+/// </summary>
+[AttributeUsage(AttributeTargets.Property)]
+public class SelectItems : Attribute
+{
+    public SelectItems(string itemsListPropertyName)
+    {
+    }
+}
+
+/// <summary>
+/// Shows a property as a text area.
+/// </summary>
+[AttributeUsage(AttributeTargets.Property)]
+public class TextArea : Attribute
+{
+    public int Rows { get; set; }
+}
