@@ -4,10 +4,15 @@ using Zalvotia.Ics.Gantry.Localization;
 using Zalvotia.Ics.Gantry.Web.Menus;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Localization;
+using System;
+using System.Collections.Generic;
+using System.IO;
 using Volo.Abp.AspNetCore.Mvc.Validation;
 using Volo.Abp.Authorization;
 using Volo.Abp.Localization;
@@ -32,6 +37,8 @@ services.AddTransient<IMenuContributor, GantryMenuContributor>();
 services.AddDbContext<GantryDbContext>((provider, options) =>
     options.UseSqlite(provider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
 services.AddScoped<IGantryClientAppService, GantryClientAppService>();
+services.AddScoped<IGantryClientWindproofNodeAppService, GantryClientWindproofNodeAppService>();
+services.AddScoped<IGantryClientRailClampNodeAppService, GantryClientRailClampNodeAppService>();
 
 var app = builder.Build();
 
@@ -40,5 +47,19 @@ using (var scope = app.Services.CreateScope())
     scope.ServiceProvider.GetRequiredService<GantryDbContext>().Database.EnsureCreated();
 }
 
+// The scripts beside the pages and view components.
+var scripts = new FileExtensionContentTypeProvider(new Dictionary<string, string> { [".js"] = "text/javascript" });
+foreach (var folder in new[] { "Pages", "Components" })
+{
+    app.UseStaticFiles(new StaticFileOptions
+    {
+        RequestPath = "/" + folder,
+        FileProvider = new PhysicalFileProvider(Path.Combine(app.Environment.ContentRootPath, folder)),
+        ContentTypeProvider = scripts
+    });
+}
 app.MapRazorPages();
+var api = app.MapGroup("/api/gantry").RequireAuthorization();
+api.MapGet("/windproof-nodes", (Guid clientId, string name, IGantryClientWindproofNodeAppService service) => service.GetListAsync(clientId, name));
+api.MapGet("/rail-clamp-nodes", (Guid clientId, IGantryClientRailClampNodeAppService service) => service.GetListAsync(clientId));
 app.Run();

@@ -1,6 +1,7 @@
 // Stand-in for ABP's form tag-helper attributes (Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form):
-// markers that the module's views read or that the dynamic form of the rest of the system reads.
+// markers read by the generated forms; ReadOnlyInput picks the ReadOnly editor template.
 using System;
+using System.ComponentModel.DataAnnotations;
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 
@@ -16,8 +17,11 @@ public class DynamicFormIgnore : Attribute
 /// Shows a property as a read-only input.
 /// </summary>
 [AttributeUsage(AttributeTargets.Property)]
-public class ReadOnlyInput : Attribute
+public class ReadOnlyInput : UIHintAttribute
 {
+    public ReadOnlyInput() : base("ReadOnly")
+    {
+    }
 }
 
 /// <summary>

@@ -1,6 +1,7 @@
 using Zalvotia.Ics.Gantry.Clients.Dtos;
 using System;
 using System.Threading.Tasks;
+using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Ics.Gantry.Clients;
 
@@ -14,4 +15,6 @@ public interface IGantryClientRailClampNodeAppService
     Task<GantryClientRailClampNodeDto> CreateAsync(CreateUpdateGantryClientRailClampNodeDto input);
 
     Task<GantryClientRailClampNodeDto> UpdateAsync(Guid id, CreateUpdateGantryClientRailClampNodeDto input);
+
+    Task<ListResultDto<GantryClientRailClampNodeDto>> GetListAsync(Guid clientId);
 }

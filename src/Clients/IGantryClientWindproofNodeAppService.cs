@@ -17,4 +17,6 @@ public interface IGantryClientWindproofNodeAppService
     Task<GantryClientWindproofNodeDto> UpdateAsync(Guid id, CreateUpdateGantryClientWindproofNodeDto input);
 
     Task<ListResultDto<GantryClientWindproofNodeDto>> GetAllListAsync();
+
+    Task<ListResultDto<GantryClientWindproofNodeDto>> GetListAsync(Guid clientId, string name);
 }

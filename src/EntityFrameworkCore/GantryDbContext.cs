@@ -9,6 +9,8 @@ namespace Zalvotia.Ics.Gantry.EntityFrameworkCore;
 public class GantryDbContext : DbContext
 {
     public DbSet<GantryClientDto> GantryClients { get; set; }
+    public DbSet<GantryClientWindproofNodeDto> GantryClientWindproofNodes { get; set; }
+    public DbSet<GantryClientRailClampNodeDto> GantryClientRailClampNodes { get; set; }
 
     public GantryDbContext(DbContextOptions<GantryDbContext> options) : base(options)
     {
