@@ -4,14 +4,12 @@ using Zalvotia.Ics.Gantry.Localization;
 using Zalvotia.Ics.Gantry.Web.Menus;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Builder;
-using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Localization;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Volo.Abp.AspNetCore.Mvc.Validation;
 using Volo.Abp.Authorization;
@@ -47,15 +45,13 @@ using (var scope = app.Services.CreateScope())
     scope.ServiceProvider.GetRequiredService<GantryDbContext>().Database.EnsureCreated();
 }
 
-// The scripts beside the pages and view components.
-var scripts = new FileExtensionContentTypeProvider(new Dictionary<string, string> { [".js"] = "text/javascript" });
+// The scripts beside the pages and view components; no other file there has a served type.
 foreach (var folder in new[] { "Pages", "Components" })
 {
     app.UseStaticFiles(new StaticFileOptions
     {
         RequestPath = "/" + folder,
-        FileProvider = new PhysicalFileProvider(Path.Combine(app.Environment.ContentRootPath, folder)),
-        ContentTypeProvider = scripts
+        FileProvider = new PhysicalFileProvider(Path.Combine(app.Environment.ContentRootPath, folder))
     });
 }
 app.MapRazorPages();

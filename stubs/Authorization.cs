@@ -15,15 +15,12 @@ using System.Threading.Tasks;
 namespace Volo.Abp.Authorization;
 
 /// <summary>
-/// Permission checks against the current user's permission claims.
+/// Granted when the user of the current request holds the permission's claim.
 /// </summary>
 public static class AbpAuthorizationServiceExtensions
 {
     public const string PermissionClaimType = "Permission";
 
-    /// <summary>
-    /// Granted when the user of the current request holds the named permission.
-    /// </summary>
     public static Task<bool> IsGrantedAsync(this IAuthorizationService authorizationService, string name)
     {
         var user = new HttpContextAccessor().HttpContext?.User;

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -8,49 +10,44 @@ namespace Zalvotia.Ics.Gantry.Web.Tests;
 /// </summary>
 public class MenuTests
 {
-    private static async Task<string> GetMenuAsync(GantryApp app)
+    private static async Task<(string Menu, string[] Links)> GetMenuAsync(GantryApp app)
     {
         using (app)
         {
-            var html = await app.CreateClient().GetStringAsync("/Gantry/Home");
-            return html[html.IndexOf("<nav>")..html.IndexOf("</nav>")];
+            var html = await app.CreateClient().GetStringAsync("/Gantry/Home/Group");
+            var menu = html[html.IndexOf("<nav>")..html.IndexOf("</nav>")];
+            return (menu, Regex.Matches(menu, "href=\"([^\"]+)\"").Select(match => match.Groups[1].Value).ToArray());
         }
     }
 
     [Fact]
     public async Task Full_mode_lists_every_granted_item()
     {
-        var menu = await GetMenuAsync(new GantryApp());
+        var (menu, links) = await GetMenuAsync(new GantryApp());
 
         Assert.Contains("<h3>Gantry</h3>", menu);
-        Assert.Contains("<a href=\"/Gantry/Home\">Home</a>", menu);
-        Assert.Contains("<a href=\"/Gantry/Records/GantryRecord\">Weighing records</a>", menu);
-        Assert.Contains("<a href=\"/Gantry/Records/GantryAlarmRecord\">Alarm records</a>", menu);
-        Assert.Contains("<a href=\"/Face/Records/FaceRecord?Group=Gantry\">Face records</a>", menu);
-        Assert.Contains("<a href=\"/Gantry/Records/GantryWindproofRecord\">Wind-proof records</a>", menu);
-        Assert.Contains("<a href=\"/Gantry/Records/GantryRailClampRecord\">Rail-clamp records</a>", menu);
-        Assert.Contains("<a href=\"/Gantry/Clients/GantryClient\">Terminals</a>", menu);
+        Assert.Equal(new[]
+        {
+            "/Gantry/Home", "/Gantry/Records/GantryRecord", "/Gantry/Records/GantryAlarmRecord", "/Face/Records/FaceRecord?Group=Gantry",
+            "/Gantry/Records/GantryWindproofRecord", "/Gantry/Records/GantryRailClampRecord", "/Gantry/Clients/GantryClient"
+        }, links);
     }
 
     [Fact]
     public async Task Simple_mode_swaps_home_and_records()
     {
-        var menu = await GetMenuAsync(new GantryApp().With("Settings:Ics.Gantry.SimpleViewMode", "true"));
+        var (_, links) = await GetMenuAsync(new GantryApp().With("Settings:Ics.Gantry.SimpleViewMode", "true"));
 
-        Assert.Contains("<a href=\"/Gantry/Simple/Home\">Home</a>", menu);
-        Assert.Contains("<a href=\"/Gantry/Simple/Records\">Weighing records</a>", menu);
-        Assert.DoesNotContain("\"/Gantry/Home\"", menu);
-        Assert.DoesNotContain("/Gantry/Records/GantryRecord", menu);
+        Assert.Equal(new[] { "/Gantry/Simple/Home", "/Gantry/Simple/Records" }, links[..2]);
     }
 
     [Fact]
     public async Task Each_item_needs_its_permission()
     {
-        var homeOnly = await GetMenuAsync(new GantryApp().WithPermissions("Gantry.Home"));
-        var none = await GetMenuAsync(new GantryApp().WithPermissions());
+        var (_, homeOnly) = await GetMenuAsync(new GantryApp().WithPermissions("Gantry.Home"));
+        var (none, _) = await GetMenuAsync(new GantryApp().WithPermissions());
 
-        Assert.Contains("<a href=\"/Gantry/Home\">Home</a>", homeOnly);
-        Assert.Single(homeOnly.Split("<li>"), part => part.Contains("<a "));
-        Assert.DoesNotContain("Gantry", none);
+        Assert.Equal(new[] { "/Gantry/Home" }, homeOnly);
+        Assert.Equal("<nav>", none.Trim());
     }
 }

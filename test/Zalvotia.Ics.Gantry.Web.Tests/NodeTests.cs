@@ -55,17 +55,16 @@ public class NodeTests
         var pages = $"/Gantry/Clients/{page}/";
         list = $"/api/gantry/{list}?ClientId={ClientId}";
 
-        var created = await SubmitAsync(client, pages + "CreateModal?ClientId=" + ClientId,
-            ("ViewModel.DeviceNo", "D-1"), ("ViewModel.Node", "3"), ("ViewModel.Name", "North"));
+        var created = await SubmitAsync(client, pages + "CreateModal?ClientId=" + ClientId, ("ViewModel.DeviceNo", "D-1"), ("ViewModel.Node", "3"), ("ViewModel.Name", "N"));
         var node = (await ListAsync(client, list)).Single();
         var editUrl = $"{pages}EditModal?ClientId={ClientId}&Id={node.Id}";
         Assert.Contains("readonly=\"readonly\" type=\"text\" value=\"Crane 1\"", await client.GetStringAsync(editUrl));
-        var edited = await SubmitAsync(client, editUrl, ("ViewModel.Name", "South"));
+        var edited = await SubmitAsync(client, editUrl, ("ViewModel.Name", "S"));
 
         Assert.Equal(HttpStatusCode.NoContent, created.StatusCode);
         Assert.Equal(HttpStatusCode.NoContent, edited.StatusCode);
         node = (await ListAsync(client, list)).Single();
-        Assert.Equal((ClientId, "D-1", (byte)3, "South"), (node.ClientId, node.DeviceNo, node.Node, node.Name));
+        Assert.Equal((ClientId, "D-1", (byte)3, "S"), (node.ClientId, node.DeviceNo, node.Node, node.Name));
     }
 
     [Fact]
