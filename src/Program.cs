@@ -1,9 +1,12 @@
 using Zalvotia.Ics.Gantry.Clients;
 using Zalvotia.Ics.Gantry.EntityFrameworkCore;
 using Zalvotia.Ics.Gantry.Localization;
+using Zalvotia.Ics.Gantry.Records;
+using Zalvotia.Ics.Gantry.Records.Dtos;
 using Zalvotia.Ics.Gantry.Web.Menus;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -37,6 +40,8 @@ services.AddDbContext<GantryDbContext>((provider, options) =>
 services.AddScoped<IGantryClientAppService, GantryClientAppService>();
 services.AddScoped<IGantryClientWindproofNodeAppService, GantryClientWindproofNodeAppService>();
 services.AddScoped<IGantryClientRailClampNodeAppService, GantryClientRailClampNodeAppService>();
+services.AddScoped<GantryWindproofRecordAppService>();
+services.AddScoped<GantryRailClampRecordAppService>();
 
 var app = builder.Build();
 
@@ -58,4 +63,6 @@ app.MapRazorPages();
 var api = app.MapGroup("/api/gantry").RequireAuthorization();
 api.MapGet("/windproof-nodes", (Guid clientId, string name, IGantryClientWindproofNodeAppService service) => service.GetListAsync(clientId, name));
 api.MapGet("/rail-clamp-nodes", (Guid clientId, IGantryClientRailClampNodeAppService service) => service.GetListAsync(clientId));
+api.MapGet("/windproof-records", ([AsParameters] GetGantryWindproofRecordListDto input, GantryWindproofRecordAppService service) => service.GetListAsync(input));
+api.MapGet("/rail-clamp-records", (GantryRailClampRecordAppService service) => service.GetListAsync());
 app.Run();

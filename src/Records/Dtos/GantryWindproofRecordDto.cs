@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Zalvotia.Ics.Gantry.Records.Dtos;
 
@@ -10,6 +11,7 @@ public class GantryWindproofRecordDto
 {
     public Guid Id { get; set; }
     public Guid ClientId { get; set; }
+    [NotMapped]
     public string ClientName { get; set; }
     public byte Node { get; set; }
     public int State { get; set; }
