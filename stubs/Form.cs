@@ -8,7 +8,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 /// <summary>
 /// Leaves a property out of a generated form.
 /// </summary>
-[AttributeUsage(AttributeTargets.Property)]
 public class DynamicFormIgnore : Attribute
 {
 }
@@ -16,7 +15,6 @@ public class DynamicFormIgnore : Attribute
 /// <summary>
 /// Shows a property as a read-only input.
 /// </summary>
-[AttributeUsage(AttributeTargets.Property)]
 public class ReadOnlyInput : UIHintAttribute
 {
     public ReadOnlyInput() : base("ReadOnly")
@@ -27,7 +25,6 @@ public class ReadOnlyInput : UIHintAttribute
 /// <summary>
 /// Takes a select's options from the named page property.
 /// </summary>
-[AttributeUsage(AttributeTargets.Property)]
 public class SelectItems : Attribute
 {
     public SelectItems(string itemsListPropertyName)
@@ -38,7 +35,6 @@ public class SelectItems : Attribute
 /// <summary>
 /// Shows a property as a text area.
 /// </summary>
-[AttributeUsage(AttributeTargets.Property)]
 public class TextArea : Attribute
 {
     public int Rows { get; set; }

@@ -7,10 +7,9 @@ namespace Zalvotia.Ics.MessageCenter.Web.EasySelectors;
 /// <summary>
 /// Marks a property as a message-group select fed from the given endpoints.
 /// </summary>
-[AttributeUsage(AttributeTargets.Property)]
 public class MessageGroupEasySelectorAttribute : Attribute
 {
-    public MessageGroupEasySelectorAttribute(string getListUrl, string getUrl, string keyPropertyName, string displayPropertyName, string valuePropertyName, string itemsPropertyName, string moduleName)
+    public MessageGroupEasySelectorAttribute(params string[] arguments)
     {
     }
 }

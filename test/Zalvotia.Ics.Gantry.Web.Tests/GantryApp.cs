@@ -20,18 +20,6 @@ public class GantryApp : WebApplicationFactory<Program>
         ["ConnectionStrings:Default"] = "Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")
     };
 
-    /// <summary>
-    /// Signs in a user holding only the given permissions (of the seven configured ones).
-    /// </summary>
-    public GantryApp WithPermissions(params string[] permissions)
-    {
-        for (var i = 0; i < 7; i++)
-        {
-            _settings["CurrentUser:Permissions:" + i] = permissions.ElementAtOrDefault(i) ?? "";
-        }
-        return this;
-    }
-
     public GantryApp With(string key, string value)
     {
         _settings[key] = value;
@@ -39,14 +27,24 @@ public class GantryApp : WebApplicationFactory<Program>
     }
 
     /// <summary>
-    /// Stores rows straight into the app's store.
+    /// Keeps only the given permissions of the seven configured ones.
     /// </summary>
-    public void Seed(params object[] rows)
+    public GantryApp WithPermissions(params string[] permissions)
+    {
+        for (var i = 0; i < 7; i++)
+        {
+            With("CurrentUser:Permissions:" + i, permissions.ElementAtOrDefault(i) ?? "");
+        }
+        return this;
+    }
+
+    public GantryApp Seed(params object[] rows)
     {
         using var scope = Services.CreateScope();
         var dbContext = scope.ServiceProvider.GetRequiredService<GantryDbContext>();
         dbContext.AddRange(rows);
         dbContext.SaveChanges();
+        return this;
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)

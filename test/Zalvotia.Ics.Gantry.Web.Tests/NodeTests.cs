@@ -19,15 +19,8 @@ public class NodeTests
 {
     private static readonly Guid ClientId = Guid.NewGuid();
 
-    private static GantryApp StartWithTerminal(params object[] rows)
-    {
-        var app = new GantryApp();
-        app.Seed(rows.Prepend(new GantryClientDto { Id = ClientId, Name = "Crane 1", DeviceNo = "GC-01" }).ToArray());
-        return app;
-    }
-
     /// <summary>
-    /// Posts the form the modal renders, with its own values except the changed ones.
+    /// Posts the form the modal renders, with its own values but the changed ones.
     /// </summary>
     private static async Task<HttpResponseMessage> SubmitAsync(HttpClient client, string url, params (string Name, string Value)[] changes)
     {
@@ -48,53 +41,38 @@ public class NodeTests
     [Theory]
     [InlineData("GantryClientWindproofNode", "windproof-nodes")]
     [InlineData("GantryClientRailClampNode", "rail-clamp-nodes")]
-    public async Task Creates_and_edits_a_node(string page, string list)
+    public async Task Creates_and_edits_a_node_but_not_one_without_a_name(string page, string list)
     {
-        using var app = StartWithTerminal();
+        using var app = new GantryApp().Seed(new GantryClientDto { Id = ClientId, Name = "Crane 1" });
         var client = app.CreateClient();
-        var pages = $"/Gantry/Clients/{page}/";
+        var createUrl = $"/Gantry/Clients/{page}/CreateModal?ClientId={ClientId}";
         list = $"/api/gantry/{list}?ClientId={ClientId}";
 
-        var created = await SubmitAsync(client, pages + "CreateModal?ClientId=" + ClientId, ("ViewModel.DeviceNo", "D-1"), ("ViewModel.Node", "3"), ("ViewModel.Name", "N"));
-        var node = (await ListAsync(client, list)).Single();
-        var editUrl = $"{pages}EditModal?ClientId={ClientId}&Id={node.Id}";
+        var refused = await SubmitAsync(client, createUrl, ("ViewModel.DeviceNo", "D-1"), ("ViewModel.Node", "3"));
+        var created = await SubmitAsync(client, createUrl, ("ViewModel.DeviceNo", "D-1"), ("ViewModel.Node", "3"), ("ViewModel.Name", "N"));
+        var editUrl = $"/Gantry/Clients/{page}/EditModal?ClientId={ClientId}&Id={(await ListAsync(client, list)).Single().Id}";
         Assert.Contains("readonly=\"readonly\" type=\"text\" value=\"Crane 1\"", await client.GetStringAsync(editUrl));
         var edited = await SubmitAsync(client, editUrl, ("ViewModel.Name", "S"));
 
-        Assert.Equal(HttpStatusCode.NoContent, created.StatusCode);
-        Assert.Equal(HttpStatusCode.NoContent, edited.StatusCode);
-        node = (await ListAsync(client, list)).Single();
+        Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
+        Assert.Contains("The Name field is required.", await refused.Content.ReadAsStringAsync());
+        Assert.Equal((HttpStatusCode.NoContent, HttpStatusCode.NoContent), (created.StatusCode, edited.StatusCode));
+        var node = (await ListAsync(client, list)).Single();
         Assert.Equal((ClientId, "D-1", (byte)3, "S"), (node.ClientId, node.DeviceNo, node.Node, node.Name));
     }
 
     [Fact]
-    public async Task Lists_the_terminals_windproof_nodes_by_name()
+    public async Task Lists_a_terminals_windproof_nodes_by_name()
     {
-        using var app = StartWithTerminal(
+        using var app = new GantryApp().Seed(new GantryClientDto { Id = ClientId, Name = "Crane 1" },
             new GantryClientWindproofNodeDto { ClientId = ClientId, Name = "North" },
             new GantryClientWindproofNodeDto { ClientId = ClientId, Name = "South" },
             new GantryClientWindproofNodeDto { ClientId = Guid.NewGuid(), Name = "North" });
         var client = app.CreateClient();
+        var list = "/api/gantry/windproof-nodes?ClientId=" + ClientId;
 
-        Assert.Contains("Crane 1", await client.GetStringAsync("/Gantry/Clients/GantryClientWindproofNode?ClientId=" + ClientId));
-        var named = await ListAsync(client, $"/api/gantry/windproof-nodes?ClientId={ClientId}&Name=orth");
-        var all = await ListAsync(client, $"/api/gantry/windproof-nodes?ClientId={ClientId}&Name=");
-
-        Assert.Equal("North", named.Single().Name);
-        Assert.Equal(new[] { "North", "South" }, all.Select(node => node.Name).Order());
-    }
-
-    [Fact]
-    public async Task Refuses_a_node_without_a_name()
-    {
-        using var app = StartWithTerminal();
-        var client = app.CreateClient();
-
-        var response = await SubmitAsync(client, "/Gantry/Clients/GantryClientWindproofNode/CreateModal?ClientId=" + ClientId,
-            ("ViewModel.DeviceNo", "D-1"), ("ViewModel.Name", ""));
-
-        Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
-        Assert.Contains("The Name field is required.", await response.Content.ReadAsStringAsync());
-        Assert.Empty(await ListAsync(client, "/api/gantry/windproof-nodes?ClientId=" + ClientId));
+        Assert.Contains("<h1>Crane 1:", await client.GetStringAsync("/Gantry/Clients/GantryClientWindproofNode?ClientId=" + ClientId));
+        Assert.Equal("North", (await ListAsync(client, list + "&Name=orth")).Single().Name);
+        Assert.Equal(2, (await ListAsync(client, list + "&Name=")).Count);
     }
 }

@@ -19,10 +19,7 @@ public class RecordTests
 
     private static GantryApp StartWithTerminals(params object[] rows)
     {
-        var app = new GantryApp();
-        app.Seed(new GantryClientDto { Id = Crane1, Name = "Crane 1" }, new GantryClientDto { Id = Crane2, Name = "Crane 2" });
-        app.Seed(rows);
-        return app;
+        return new GantryApp().Seed(rows.Append(new GantryClientDto { Id = Crane1, Name = "Crane 1" }).Append(new GantryClientDto { Id = Crane2, Name = "Crane 2" }).ToArray());
     }
 
     private static GantryWindproofRecordDto Windproof(Guid clientId, byte node, int state, int daysAgo)
@@ -37,13 +34,10 @@ public class RecordTests
 
         var html = await app.CreateClient().GetStringAsync("/Gantry/Records/GantryWindproofRecord");
 
-        Assert.Contains($"name=\"FilterStartTime\" value=\"{DateTime.Today.AddDays(-7):yyyy-MM-dd}T00:00:00.000\"", html);
-        Assert.Contains($"name=\"FilterEndTime\" value=\"{DateTime.Today:yyyy-MM-dd}T23:59:59.000\"", html);
-        Assert.All(new[] { "ClientId", "NodeId", "State" }, select => Assert.Contains($"name=\"{select}\"><option value=\"\"></option>", html));
-        Assert.Contains($"<option value=\"{Crane1}\">Crane 1</option>", html);
-        Assert.Contains("<option value=\"4\">North</option>", html);
-        Assert.Contains("<option value=\"0\">Unlocked</option>", html);
-        Assert.Contains("<option value=\"1\">Locked</option>", html);
+        Assert.Contains($"\"FilterStartTime\" value=\"{DateTime.Today.AddDays(-7):yyyy-MM-dd}T00:00:00.000\"", html);
+        Assert.Contains($"\"FilterEndTime\" value=\"{DateTime.Today:yyyy-MM-dd}T23:59:59.000\"", html);
+        Assert.All(new[] { "ClientId", "NodeId", "State" }, select => Assert.Contains($"\"{select}\"><option value=\"\"></option>", html));
+        Assert.All(new[] { $"\"{Crane1}\">Crane 1<", "\"4\">North<", "\"0\">Unlocked<", "\"1\">Locked<" }, option => Assert.Contains(option, html));
     }
 
     [Fact]

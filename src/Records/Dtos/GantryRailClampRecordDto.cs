@@ -4,8 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace Zalvotia.Ics.Gantry.Records.Dtos;
 
 /// <summary>
-/// A lock or unlock reported by a rail-clamp node, also the row of the GantryRailClampRecords
-/// table; ClientName is the terminal's name, filled when read.
+/// A lock (State 1) or unlock (0) of a rail-clamp node, with its terminal's name when read.
 /// </summary>
 public class GantryRailClampRecordDto
 {
