@@ -8,7 +8,6 @@ using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Localization;
@@ -35,8 +34,7 @@ services.AddAuthorization();
 services.AddSingleton<ISettingProvider, ConfigurationSettingProvider>();
 services.AddScoped<MenuManager>();
 services.AddTransient<IMenuContributor, GantryMenuContributor>();
-services.AddDbContext<GantryDbContext>((provider, options) =>
-    options.UseSqlite(provider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
+services.AddDbContext<GantryDbContext>(options => options.UseSqlite(builder.Configuration["ConnectionStrings:Default"]));
 services.AddScoped<IGantryClientAppService, GantryClientAppService>();
 services.AddScoped<IGantryClientWindproofNodeAppService, GantryClientWindproofNodeAppService>();
 services.AddScoped<IGantryClientRailClampNodeAppService, GantryClientRailClampNodeAppService>();
@@ -50,12 +48,12 @@ using (var scope = app.Services.CreateScope())
     scope.ServiceProvider.GetRequiredService<GantryDbContext>().Database.EnsureCreated();
 }
 
-// The scripts beside the pages and view components; no other file there has a served type.
-foreach (var folder in new[] { "Pages", "Components" })
+// ECharts, and the scripts beside the pages and view components (no other file there has a served type).
+foreach (var (path, folder) in new[] { ("/libs/echarts", "node_modules/echarts/dist"), ("/Pages", "Pages"), ("/Components", "Components") })
 {
     app.UseStaticFiles(new StaticFileOptions
     {
-        RequestPath = "/" + folder,
+        RequestPath = path,
         FileProvider = new PhysicalFileProvider(Path.Combine(app.Environment.ContentRootPath, folder))
     });
 }

@@ -1,6 +1,4 @@
-// Stand-in for ABP's permission check and for the sign-in service: the user named in
-// configuration (CurrentUser:UserName) is signed in holding the permissions listed under
-// CurrentUser:Permissions; with no user configured, requests stay anonymous.
+// Stand-in for the sign-in service (the configured CurrentUser) and ABP's permission check.
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;

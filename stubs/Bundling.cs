@@ -1,5 +1,4 @@
-// Stand-in for ABP's bundle contributor base (Volo.Abp.AspNetCore.Mvc.UI.Bundling) and for the
-// ECharts contributor of the system's shared UI packages.
+// Stand-in for ABP's bundle contributor and the ECharts contributor of the shared UI packages.
 using System.Collections.Generic;
 using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
 

@@ -1,5 +1,4 @@
-// Stand-in for ABP's form tag-helper attributes (Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form):
-// markers read by the generated forms; ReadOnlyInput picks the ReadOnly editor template.
+// Stand-in for ABP's form attributes; ReadOnlyInput picks the ReadOnly editor template.
 using System;
 using System.ComponentModel.DataAnnotations;
 

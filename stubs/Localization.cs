@@ -1,6 +1,4 @@
-// Stand-in for ABP's JSON localization: a resource type's texts are read from
-// Localization/<type name without "Resource">/en.json under the content root,
-// shaped {"culture":"en","texts":{...}}. A missing key gives the key itself.
+// Stand-in for ABP's JSON localization: texts from Localization/<resource>/en.json.
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Localization;
 using System;

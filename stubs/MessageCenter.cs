@@ -1,5 +1,4 @@
-// Stand-in for the message-center module's selector attribute; that module's dynamic form reads
-// it, and no page here renders one.
+// Stand-in for the message-center module's selector attribute, read by that module's forms.
 using System;
 
 namespace Zalvotia.Ics.MessageCenter.Web.EasySelectors;

@@ -1,5 +1,4 @@
-// Stand-in for ABP's navigation (Volo.Abp.UI.Navigation): the menu types the menu contributor
-// calls, and MenuManager, which runs the registered contributors for the layout.
+// Stand-in for ABP's navigation, with MenuManager running the menu contributors for the layout.
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
@@ -61,8 +60,7 @@ public class ApplicationMenu : ApplicationMenuItem
 }
 
 /// <summary>
-/// What a contributor gets: the menu being built, the request's services, localizers and
-/// permission checks.
+/// The menu being built, with the request's services, localizers and permission checks.
 /// </summary>
 public class MenuConfigurationContext
 {

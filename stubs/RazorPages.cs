@@ -1,5 +1,4 @@
-// Stand-in for ABP's Razor page base (Volo.Abp.AspNetCore.Mvc.UI.RazorPages.AbpPageModel):
-// the localizer of the page's resource, the object mapper, the request's services and NoContent.
+// Stand-in for ABP's Razor page base (Volo.Abp.AspNetCore.Mvc.UI.RazorPages).
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,5 +1,4 @@
-// Stand-in for ABP's setting provider: a setting's value is read from configuration under
-// Settings:<name>.
+// Stand-in for ABP's setting provider: a setting is read from configuration, Settings:<name>.
 using Microsoft.Extensions.Configuration;
 using System.Threading.Tasks;
 

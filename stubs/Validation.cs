@@ -1,5 +1,4 @@
-// Stand-in for ABP's validation of posted models: a page POST whose model state is invalid is
-// refused with 400 and the field messages before its handler runs.
+// Stand-in for ABP's validation: an invalid page post is refused with 400 and its messages.
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;

@@ -23,9 +23,7 @@ public class GantryClientWindproofNodeAppService
         return new(await DbContext.GantryClientWindproofNodes.ToListAsync());
     }
 
-    /// <summary>
-    /// The nodes of one terminal whose name holds the given text, all of them when it is empty.
-    /// </summary>
+    // The terminal's nodes whose name holds the text, all of them when it is empty.
     public async Task<ListResultDto<GantryClientWindproofNodeDto>> GetListAsync(Guid clientId, string name)
     {
         return new(await DbContext.GantryClientWindproofNodes

@@ -26,9 +26,6 @@ public class GantryApp : WebApplicationFactory<Program>
         return this;
     }
 
-    /// <summary>
-    /// Keeps only the given permissions of the seven configured ones.
-    /// </summary>
     public GantryApp WithPermissions(params string[] permissions)
     {
         for (var i = 0; i < 7; i++)

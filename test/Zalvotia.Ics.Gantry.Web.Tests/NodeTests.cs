@@ -19,9 +19,7 @@ public class NodeTests
 {
     private static readonly Guid ClientId = Guid.NewGuid();
 
-    /// <summary>
-    /// Posts the form the modal renders, with its own values but the changed ones.
-    /// </summary>
+    // Posts the modal's own form with the given fields changed.
     private static async Task<HttpResponseMessage> SubmitAsync(HttpClient client, string url, params (string Name, string Value)[] changes)
     {
         var fields = Regex.Matches(await client.GetStringAsync(url), "name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\"")

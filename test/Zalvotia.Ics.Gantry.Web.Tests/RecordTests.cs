@@ -34,10 +34,12 @@ public class RecordTests
 
         var html = await app.CreateClient().GetStringAsync("/Gantry/Records/GantryWindproofRecord");
 
-        Assert.Contains($"\"FilterStartTime\" value=\"{DateTime.Today.AddDays(-7):yyyy-MM-dd}T00:00:00.000\"", html);
-        Assert.Contains($"\"FilterEndTime\" value=\"{DateTime.Today:yyyy-MM-dd}T23:59:59.000\"", html);
-        Assert.All(new[] { "ClientId", "NodeId", "State" }, select => Assert.Contains($"\"{select}\"><option value=\"\"></option>", html));
-        Assert.All(new[] { $"\"{Crane1}\">Crane 1<", "\"4\">North<", "\"0\">Unlocked<", "\"1\">Locked<" }, option => Assert.Contains(option, html));
+        Assert.All(new[]
+        {
+            $"\"FilterStartTime\" value=\"{DateTime.Today.AddDays(-7):yyyy-MM-dd}T00:00:00.000\"", $"\"FilterEndTime\" value=\"{DateTime.Today:yyyy-MM-dd}T23:59:59.000\"",
+            "\"ClientId\"><option value=\"\"></option>", "\"NodeId\"><option value=\"\"></option>", "\"State\"><option value=\"\"></option>",
+            $"\"{Crane1}\">Crane 1<", "\"4\">North<", "\"0\">Unlocked<", "\"1\">Locked<"
+        }, part => Assert.Contains(part, html));
     }
 
     [Fact]

@@ -1,5 +1,4 @@
-// Opens a page in the dialog; its form posts with fetch: 204 closes the dialog and calls
-// saved, a refusal shows the field messages.
+// Opens a page in the dialog; its form posts with fetch: 204 closes it and calls saved, a refusal shows the messages.
 async function openModal(url, saved) {
     const dialog = document.getElementById('modal');
     dialog.innerHTML = await (await fetch(url)).text();
@@ -26,7 +25,7 @@ function modalButton(text, url, saved) {
     return button;
 }
 
-// Fills the table's body with one row per item of the list at url; row gives its cells.
+// Fills the table with a row per item of the list at url; row gives its cells.
 async function fillTable(table, url, row) {
     const body = document.getElementById(table).tBodies[0];
     body.replaceChildren();
