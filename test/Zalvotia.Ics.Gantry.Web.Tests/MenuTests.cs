@@ -36,9 +36,10 @@ public class MenuTests
     [Fact]
     public async Task Simple_mode_swaps_home_and_records()
     {
-        var (_, links, _) = await GetMenuAsync(new GantryApp().With("Settings:Ics.Gantry.SimpleViewMode", "true"));
+        var (menu, links, _) = await GetMenuAsync(new GantryApp().With("Settings:Ics.Gantry.SimpleViewMode", "true"));
 
         Assert.Equal(new[] { "/Gantry/Simple/Home", "/Gantry/Simple/Records" }, links[..2]);
+        Assert.Contains("<li id=\"Gantry.Home\"><a href=\"/Gantry/Simple/Home\"", menu);
     }
 
     [Fact]
