@@ -1,6 +1,7 @@
 using Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.Echarts;
 using Zalvotia.Ics.Gantry.Clients;
 using Zalvotia.Ics.Gantry.Clients.Dtos;
+using Zalvotia.Ics.Gantry.Permissions;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using System;
@@ -41,7 +42,7 @@ namespace Zalvotia.Ics.Gantry.Web.Components.Gantry.GantryWeightHomeWidget
             model.ClientList = await  _service.GetAllListAsync();
             // Without the Gantry.GantryRecord permission MoreUrl stays null, so the view gets no
             // target for the "more" link.
-            if (await this.AuthorizationService.IsGrantedAsync("Gantry.GantryRecord"))
+            if (await this.AuthorizationService.IsGrantedAsync(GantryPermissions.GantryRecord.Default))
             {
                 // The simple-view setting falls back to false when it has no value, so the full
                 // record list is the default.
