@@ -44,7 +44,7 @@ public class GantryMenuContributor : IMenuContributor
                 groupItem.AddItem(new ApplicationMenuItem(
                     GantryPermissions.Home.Default,
                     l["Menu:Home"],
-                    url: $"/Gantry/Simple/Home"
+                    url: "/Gantry/Simple/Home"
                 ));
             }
             else
@@ -52,7 +52,7 @@ public class GantryMenuContributor : IMenuContributor
                 groupItem.AddItem(new ApplicationMenuItem(
                     GantryPermissions.Home.Default,
                     l["Menu:Home"],
-                    url: $"~/Gantry/Home"
+                    url: "~/Gantry/Home"
                 ));
             }
         }
@@ -65,7 +65,7 @@ public class GantryMenuContributor : IMenuContributor
                 groupItem.AddItem(new ApplicationMenuItem(
                     GantryPermissions.GantryRecord.Default,
                     l["Menu:GantryRecord"],
-                    url: $"/Gantry/Simple/Records"
+                    url: "/Gantry/Simple/Records"
                ));
             }
             else
@@ -73,7 +73,7 @@ public class GantryMenuContributor : IMenuContributor
                 groupItem.AddItem(new ApplicationMenuItem(
                     GantryPermissions.GantryRecord.Default,
                     l["Menu:GantryRecord"],
-                    url: $"/Gantry/Records/GantryRecord"
+                    url: "/Gantry/Records/GantryRecord"
                ));
             }
         }
@@ -83,7 +83,7 @@ public class GantryMenuContributor : IMenuContributor
             groupItem.AddItem(new ApplicationMenuItem(
                 GantryPermissions.GantryAlarmRecord.Default,
                 l["Menu:GantryAlarmRecord"],
-                url: $"/Gantry/Records/GantryAlarmRecord"
+                url: "/Gantry/Records/GantryAlarmRecord"
            ));
         }
 
@@ -93,7 +93,7 @@ public class GantryMenuContributor : IMenuContributor
             groupItem.AddItem(new ApplicationMenuItem(
                 GantryPermissions.GantryFaceRecord.Default,
                 l["Menu:GantryFaceRecord"],
-                url: $"{FaceWebPageHelper.GetUrl(GantryPermissions.GroupName)}"
+                url: FaceWebPageHelper.GetUrl(GantryPermissions.GroupName)
            ));
         }
 
@@ -102,7 +102,7 @@ public class GantryMenuContributor : IMenuContributor
             groupItem.AddItem(new ApplicationMenuItem(
                 GantryPermissions.GantryWindproofRecord.Default,
                 l["Menu:GantryWindproofRecord"],
-                url: $"/Gantry/Records/GantryWindproofRecord"
+                url: "/Gantry/Records/GantryWindproofRecord"
            ));
         }
 
@@ -111,7 +111,7 @@ public class GantryMenuContributor : IMenuContributor
             groupItem.AddItem(new ApplicationMenuItem(
                 GantryPermissions.GantryRailClampRecord.Default,
                 l["Menu:GantryRailClampRecord"],
-                url: $"/Gantry/Records/GantryRailClampRecord"
+                url: "/Gantry/Records/GantryRailClampRecord"
            ));
         }
 
@@ -120,7 +120,7 @@ public class GantryMenuContributor : IMenuContributor
             groupItem.AddItem(new ApplicationMenuItem(
                 GantryPermissions.GantryClient.Default,
                 l["Menu:GantryClient"],
-                url: $"/Gantry/Clients/GantryClient"
+                url: "/Gantry/Clients/GantryClient"
            ));
         }
 
